@@ -68,7 +68,7 @@ public class AdsManager : MonoBehaviour
 
 	public void StartInterstitialCoroutine()
 	{
-		
+		StartCoroutine(ShowInterstitialCoroutine());
 	}
 
 	#region Request *************************************************

@@ -154,6 +154,7 @@ public class CloudSaveMananger : MonoBehaviour
             
         }
 
+        Synchronise();
     }
 
 

@@ -1028,6 +1028,19 @@ public class UIManager : MonoBehaviour
 		ShowWitnessPanel();
 	}
 
+	public void SelectWitness(int id)
+	{
+		language.witnessSelectedID = id;
+		if (_pet.witnessStatus[id] == 0)
+		{
+			language.buyWitnessPanel.SetActive(true);
+		}
+		else
+		{
+			language.renameWitnessPanel.SetActive(true);
+		}
+	}
+
 	public void ReviveWitness()
     {
 		if (GameData.instance.coins >= 100)
