@@ -146,6 +146,10 @@ public static class Commands
 				shows.Add(o.GetComponent<Toggle>().isOn ? "on" : "off");
 			if (o.GetComponent<InputField>() != null)
 				shows.Add("input \"" + o.GetComponent<InputField>().text + "\"");
+			if (o.GetComponent<GridLayoutGroup>() != null)
+				shows.Add("cells " + o.GetComponent<GridLayoutGroup>().cellSize.x + "x" + o.GetComponent<GridLayoutGroup>().cellSize.y);
+			if (o.GetComponent<ParticleSystem>() != null)
+				shows.Add("particles");
 			if (o.GetComponent<Animator>()?.playing != null)
 				shows.Add("playing " + o.GetComponent<Animator>().playing);
 			if (shows.Count > 0 || Scenes.Panels.Contains(o))

@@ -139,7 +139,8 @@ public static class Scenes
 		}
 	}
 
-	// A manager points at the one instance; anything else is a blank object named after the field.
+	// A manager points at the one instance; anything else is a blank object named after the field,
+	// inside the panel whose name begins its own (rewardPanelText in rewardPanel).
 	static UnityEngine.Object Resolve(Component owner, string name, Type type)
 	{
 		if (type == typeof(GameObject))
@@ -164,7 +165,11 @@ public static class Scenes
 		Component named = found.Find(s => s.name.Equals(name.Replace("Data", ""), StringComparison.OrdinalIgnoreCase));
 		if (named != null)
 			return named;
-		GameObject blank = Make(name, owner.gameObject, type);
+		GameObject parent = owner.gameObject;
+		foreach (GameObject panel in Panels)
+			if (name.StartsWith(panel.name) && panel.transform.parent == owner.transform && (parent == owner.gameObject || panel.name.Length > parent.name.Length))
+				parent = panel;
+		GameObject blank = Make(name, parent, type);
 		if (type == typeof(Image) && name.Contains("Button"))
 			blank.AddComponent<Button>();
 		return blank.GetComponent(type.Name);

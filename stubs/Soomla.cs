@@ -20,6 +20,10 @@ namespace Soomla.Store
 			return pays;
 		}
 
-		public static List<string> RestoreTransactions() { return new List<string>(owned); }
+		public static List<string> RestoreTransactions()
+		{
+			Console.WriteLine("Store: " + owned.Count + " purchases restored");
+			return new List<string>(owned);
+		}
 	}
 }
