@@ -101,10 +101,10 @@ namespace UnityEngine
 
 	public class ParticleSystem : Component
 	{
-		public float duration = 1;
+		// Its particles play for one second.
 		readonly double startTime = Engine.time;
 
-		public bool isPlaying { get { return Engine.time - startTime < duration; } }
+		public bool isPlaying { get { return Engine.time - startTime < 1; } }
 	}
 
 	public struct Vector2
