@@ -301,6 +301,7 @@ public class JobTests : GameTest
 		pet.hungerBar = 60;
 		Run("UIManager ShowResetGamePanel", "UIManager GoToDeepSleepMode");
 		Assert.True(Engine.HasQuit);
+		Assert.DoesNotContain("Notification in", Output);
 		SaveAway(TimeSpan.FromDays(3));
 
 		Launch();
