@@ -46,8 +46,11 @@ public class JobTests : GameTest
 	public void Feed_PaysFeedsWithTheFavouritesBonusAndAddsEvolutionPoints()
 	{
 		Summon();
+		pet.favoriteFood = "witness";
+		Run("UIManager FoodButtonToggle", "UIManager FoodButtonToggle");
 		pet.favoriteFood = "fish";
 		Run("UIManager FoodButtonToggle");
+		Assert.False(Shown("witnessFavImg"));
 		Assert.True(Shown("fishFavImg"));
 		Assert.False(Shown("menFavImg"));
 
@@ -216,6 +219,8 @@ public class JobTests : GameTest
 		Run("UIManager SelectWitness 6", "UIManager ReviveWitness");
 		Assert.True(Shown("noMoneyPanel"));
 		Assert.Equal(0, pet.witnessStatus[6]);
+		Run("UIManager SelectWitness 5");
+		Assert.False(Shown("buyWitnessPanel"));
 	}
 
 	[Fact]
@@ -241,6 +246,10 @@ public class JobTests : GameTest
 		Assert.Equal("AGE: 0 CENTURIES\nLEVEL: 0\nSTATE: INFANCY\nHEALTH: STINKY", Text("staticsInfo"));
 		Assert.Equal("CTHULHU", Text("nameOnStatics"));
 		Assert.Contains("Ad: banner", Output);
+
+		pet.levelBar = 100;
+		Run("wait 1", "UIManager InfoButtonToggle", "UIManager InfoButtonToggle");
+		Assert.Contains("LEVEL: 1\nSTATE: ADOLESCENCE", Text("staticsInfo"));
 	}
 
 	[Fact]
@@ -377,6 +386,10 @@ public class JobTests : GameTest
 		Assert.Equal("Advertising in 1s", Text("adsCounter"));
 		Run("wait 1");
 		Assert.Contains("Ad: interstitial", Output);
+
+		Relaunch();
+		Run("wait 2");
+		Assert.Equal("Advertising in 88s", Text("adsCounter"));
 	}
 
 	[Fact]
@@ -401,14 +414,19 @@ public class JobTests : GameTest
 	public void Cloud_SavesLoadsAfterAResetAndClears()
 	{
 		Summon();
+		pet.level = 3;
+		pet.age = 2;
 		Run("set nameOnInput Dagon", "UIManager OnClickRenameButton", "CloudSaveMananger SaveData");
 		Run("UIManager OnClickResetGameButton", "wait 5");
 		Assert.Equal("Cthulhu", pet.namePet);
 
 		Run("CloudSaveMananger LoadData", "wait 1");
 		Assert.Equal("Dagon", Text("petName"));
+		Assert.Equal(Pet.enStage.Elder, pet.stage);
 		Run("CloudSaveMananger ClearData");
 		Assert.Null(NPBinding.CloudServices.GetString("string-key4"));
+		Run("UIManager OnClickResetGameButton", "wait 5", "CloudSaveMananger SaveData");
+		Assert.Equal("Cthulhu", NPBinding.CloudServices.GetString("string-key4"));
 	}
 
 	[Fact]
@@ -453,6 +471,10 @@ public class JobTests : GameTest
 		Assert.True(Shown("skin5"));
 		Assert.False(Shown("skin2"));
 		Assert.Same(Find("skin5").GetComponent<Animator>(), Find("SkinSelectorManager").GetComponent<SkinSelectorManager>().animator);
+
+		Run("PetManager Sleep");
+		Relaunch();
+		Assert.Equal("sleep", Playing("skin5"));
 	}
 
 	[Fact]
@@ -484,7 +506,7 @@ public class JobTests : GameTest
 		Run("UIManager ShowHelpPanel", "key Escape");
 		Assert.False(Shown("helpPanel"));
 		Assert.False(Engine.HasQuit);
-		Run("UIManager CloseButton", "key Escape");
+		Run("key Escape");
 		Assert.True(Engine.HasQuit);
 
 		Launch();

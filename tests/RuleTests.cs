@@ -137,7 +137,7 @@ public class RuleTests : GameTest
 		Assert.Equal(77, pet.weight);
 		Assert.Equal("Wilbur", pet.witness[4]);
 		Assert.Equal(9, pet.witnessAliveCounter);
-		Assert.True(Find("skin5").GetComponent<SkinData>().isPurchased);
+		Assert.Equal("5", pet.skinsPurchased);
 		Assert.Equal(Pet.enState.sleeping, pet.state);
 		Assert.Equal(321, GameData.instance.coins);
 	}

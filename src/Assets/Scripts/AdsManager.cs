@@ -41,6 +41,8 @@ public class AdsManager : MonoBehaviour
 	{
 		adsCounter.enabled = false;
 		secondsADS = PlayerPrefs.GetInt("secondsADS",90);
+		if (!GameData.instance.isFirstTime)
+			StartInterstitialCoroutine();
 		// Destroying previous banners and all ads requests
 		DestroyAllAds();
 

@@ -175,6 +175,7 @@ public class CloudSaveMananger : MonoBehaviour
         NPBinding.CloudServices.RemoveKey(cloudLevelValue);
         NPBinding.CloudServices.RemoveKey(cloudLevelBarValue);
         NPBinding.CloudServices.RemoveKey(cloudPetName);
+        NPBinding.CloudServices.RemoveKey(cloudPetAge);
     }
 
 
@@ -204,6 +205,8 @@ public class CloudSaveMananger : MonoBehaviour
             GameData.instance.coins = int.Parse(NPBinding.CloudServices.GetString(cloudCoinsValue));
 
             GameData.instance.pet.level = int.Parse(NPBinding.CloudServices.GetString(cloudLevelValue));
+            int level = GameData.instance.pet.level;
+            GameData.instance.pet.stage = level >= 4 ? Pet.enStage.God : level == 3 ? Pet.enStage.Elder : level == 2 ? Pet.enStage.Prime : level == 1 ? Pet.enStage.Adolescence : Pet.enStage.Infancy;
             GameData.instance.pet.levelBar = float.Parse(NPBinding.CloudServices.GetString(cloudLevelBarValue));
             GameData.instance.pet.namePet = NPBinding.CloudServices.GetString(cloudPetName);
             GameData.instance.pet.age = int.Parse(NPBinding.CloudServices.GetString(cloudPetAge));

@@ -5,7 +5,7 @@ public class SkinSelectorManager : MonoBehaviour
 	// Animator of the skin on screen
 	public Animator animator;
 
-	void Start()
+	void Awake()
 	{
 		SkinInit();
 	}

@@ -173,7 +173,7 @@ public class UIManager : MonoBehaviour
 			}
 			else
 			{
-				CleanScreen();
+				HomeScreen();
 			}
 		}
 
@@ -701,6 +701,8 @@ public class UIManager : MonoBehaviour
 			tritonFavImg.SetActive(false);
 			fishFavImg.SetActive(false);
 			menFavImg.SetActive(false);
+			womanFavImg.SetActive(false);
+			witnessFavImg.SetActive(false);
 			foodContainer.SetActive(true);
 
 			if (_pet.favoriteFood == "triton")
@@ -909,6 +911,7 @@ public class UIManager : MonoBehaviour
 
 	public void RefreshInfoPanel()
 	{
+		language.SelectLanguage();
 		language.nameOnStatics.text = _pet.namePet.ToUpper();
 		language.staticsInfo.text = language.stringAge + _pet.age + language.stringAges + "\n" + language.stringLevel + _pet.level + "\n" + language.stringStage + language.stringStageSelected.ToUpper() + "\n" + language.stringHealth + HealthStatus().ToUpper();
 	}
@@ -1031,14 +1034,8 @@ public class UIManager : MonoBehaviour
 	public void SelectWitness(int id)
 	{
 		language.witnessSelectedID = id;
-		if (_pet.witnessStatus[id] == 0)
-		{
-			language.buyWitnessPanel.SetActive(true);
-		}
-		else
-		{
-			language.renameWitnessPanel.SetActive(true);
-		}
+		language.buyWitnessPanel.SetActive(_pet.witnessStatus[id] == 0);
+		language.renameWitnessPanel.SetActive(_pet.witnessStatus[id] != 0);
 	}
 
 	public void ReviveWitness()
