@@ -38,7 +38,7 @@ public static class Commands
 				Engine.PressKey(Enum.Parse<KeyCode>(words[1]));
 				break;
 			case "set":
-				Set(words[1], words.Length > 2 ? words[2] : "");
+				Set(words[1], arg ?? "");
 				break;
 			default:
 				if (words.Length < 2)

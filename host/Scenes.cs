@@ -64,7 +64,11 @@ public static class Scenes
 		WireAll();
 		UIManager ui = canvas.GetComponent<UIManager>();
 		ui.hungerBarContainer.enabled = ui.healthBarContainer.enabled = ui.energyBarContainer.enabled = false;
-		GameObject confirmPlay = canvas.GetComponent<LanguageManager>().confirmPlayMiniGameButton;
+		LanguageManager language = canvas.GetComponent<LanguageManager>();
+		language.soundsToggle.isOn = language.notificationToggle.isOn = true;
+		language.soundsToggle.onValueChanged = on => ui.Mute();
+		language.notificationToggle.onValueChanged = on => ui.Notifications();
+		GameObject confirmPlay = language.confirmPlayMiniGameButton;
 		confirmPlay.AddComponent<WhoCallMe>();
 		confirmPlay.AddComponent<CthulhuSceneManager>();
 	}

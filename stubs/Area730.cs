@@ -1,12 +1,14 @@
 // Stand-in for the Area730 Android notifications plug-in (Area730.Notifications), the device's notifications:
-// a scheduled notification prints its title, text and delay and stays pending until it is cancelled.
+// a scheduled notification prints its title, text and delay and stays pending until it is cancelled,
+// kept by the device between launches in Notifications.txt (beside PlayerPrefs.txt).
 using System;
-using System.Collections.Generic;
+using UnityEngine;
 
 namespace Area730.Notifications
 {
 	public class Notification
 	{
+		internal int id;
 		internal string title, text;
 		internal long delayMs;
 	}
@@ -17,6 +19,7 @@ namespace Area730.Notifications
 
 		public NotificationBuilder(int id, string title, string text)
 		{
+			notification.id = id;
 			notification.title = title;
 			notification.text = text;
 		}
@@ -46,11 +49,11 @@ namespace Area730.Notifications
 
 	public static class AndroidNotifications
 	{
-		static readonly List<Notification> pending = new List<Notification>();
+		static readonly KeyValueFile pending = new KeyValueFile("Notifications.txt");
 
 		public static void scheduleNotification(Notification notification)
 		{
-			pending.Add(notification);
+			pending.Set(notification.id.ToString(), notification.title + " - " + notification.text);
 			Console.WriteLine("Notification in " + notification.delayMs / 1000 + "s: " + notification.title + " - " + notification.text);
 		}
 

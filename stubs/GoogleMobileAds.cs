@@ -1,8 +1,9 @@
 // Stand-in for the Google Mobile Ads plug-in (GoogleMobileAds.Api), an ad service: no network.
-// An ad loads at once and raises AdLoaded; a shown ad prints which ad it is.
+// An ad loads at once and raises AdLoaded; a shown ad prints which ad it is. A shown interstitial is
+// used up and raises AdClosed, as a player closing it at once.
 using System;
 
-#pragma warning disable 67 // the events that only a real ad raises (opened, closed...) are subscribed to, never raised here
+#pragma warning disable 67 // the events that only a real ad raises (opened, closing...) are subscribed to, never raised here
 
 namespace GoogleMobileAds.Api
 {
@@ -49,6 +50,8 @@ namespace GoogleMobileAds.Api
 			destroyed = true;
 			loaded = false;
 		}
+
+		protected void Close() { AdClosed?.Invoke(this, EventArgs.Empty); }
 	}
 
 	public class BannerView : Ad
@@ -76,8 +79,11 @@ namespace GoogleMobileAds.Api
 
 		public void Show()
 		{
-			if (loaded)
-				Console.WriteLine("Ad: interstitial " + adUnitId + " shown");
+			if (!loaded)
+				return;
+			Console.WriteLine("Ad: interstitial " + adUnitId + " shown");
+			loaded = false;
+			Close();
 		}
 	}
 }

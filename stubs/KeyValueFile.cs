@@ -1,5 +1,6 @@
-// Part of the stand-ins for Unity's PlayerPrefs and the cloud's key-value store: a text file of keys and
-// values, one a line, in the folder named by UNITY_DATA_DIR (else the working folder), written on each change.
+// Part of the stand-ins for Unity's PlayerPrefs, the cloud's key-value store and the device's notifications:
+// a text file of keys and values, one a line, in the folder named by UNITY_DATA_DIR (else the working folder),
+// written on each change.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -48,6 +49,8 @@ namespace UnityEngine
 		}
 
 		internal string Get(string key) { return Values.TryGetValue(key, out string value) ? value : null; }
+
+		internal int Count { get { return Values.Count; } }
 
 		internal void Set(string key, string value)
 		{

@@ -277,10 +277,15 @@ public class JobTests : GameTest
 		Summon();
 		Run("UIManager ShowSettingsPanel");
 		Assert.True(Shown("settingsPanel"));
-		Run("set soundsToggle off", "UIManager Mute", "set notificationToggle off", "UIManager Notifications");
+		Run("set soundsToggle off", "set notificationToggle off");
 		Assert.Equal(0, GameData.instance.areSoundsOn);
 		Assert.Equal(0, AudioListener.volume);
 		Assert.Equal(0, GameData.instance.areNotificationsOn);
+
+		Relaunch();
+		Run("UIManager CloseButton");
+		Assert.False(Find("soundsToggle").GetComponent<Toggle>().isOn);
+		Assert.DoesNotContain("Sound: buttonPressSound", Output.Substring(Output.LastIndexOf("QUIT")));
 
 		foreach (string panel in new[] { "Help", "AboutUs", "Skin", "Promo" })
 			Run("UIManager Show" + panel + "Panel");
@@ -368,11 +373,11 @@ public class JobTests : GameTest
 		Summon();
 		Run("quit");
 		Assert.Matches("Notification in \\d+s: Where are you\\? - I´m angry and ate ", Output);
-		Assert.Contains("Notification in", Output);
+		int scheduled = Output.Split("Notification in").Length - 1;
 
 		Launch();
-		Assert.Contains("cancelled", Output);
-		Run("set notificationToggle off", "UIManager Notifications", "quit");
+		Assert.Contains("Notifications: " + scheduled + " cancelled", Output);
+		Run("set notificationToggle off", "quit");
 		Assert.DoesNotContain("Notification in", Output.Substring(Output.LastIndexOf("QUIT")));
 	}
 

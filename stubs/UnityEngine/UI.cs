@@ -24,7 +24,22 @@ namespace UnityEngine.UI
 
 	public class Toggle : MonoBehaviour
 	{
-		public bool isOn;
+		bool on;
+
+		// What the scene joins to the toggle's change: called when isOn takes another value.
+		public System.Action<bool> onValueChanged;
+
+		public bool isOn
+		{
+			get { return on; }
+			set
+			{
+				if (on == value)
+					return;
+				on = value;
+				onValueChanged?.Invoke(value);
+			}
+		}
 	}
 
 	public class InputField : MonoBehaviour
