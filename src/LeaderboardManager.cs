@@ -20,12 +20,14 @@ public class LeaderboardManager : MonoBehaviour
                     if (_success)
                     {
                         PlayerPrefs.SetInt("LoginFail", 0);
+                        InitializeLeaderBoardAndSubmitScore(scoreToReport);
                     }
                     else
                     {
                         return;
                     }
                 });
+                return;
             }
             if (CreateLeaderboardWithGlobalID() != null)
             {

@@ -1,7 +1,8 @@
 // Stand-in for the Google Mobile Ads plug-in (GoogleMobileAds.Api), an ad service: no network.
 // An ad loads at once and raises AdLoaded; a shown ad prints which ad it is. A shown interstitial is
-// used up and raises AdClosed, as a player closing it at once.
+// used up and raises AdClosed on the next frame, as a player closing it at once.
 using System;
+using UnityEngine;
 
 #pragma warning disable 67 // the events that only a real ad raises (opened, closing...) are subscribed to, never raised here
 
@@ -83,7 +84,7 @@ namespace GoogleMobileAds.Api
 				return;
 			Console.WriteLine("Ad: interstitial " + adUnitId + " shown");
 			loaded = false;
-			Close();
+			Engine.AnswerNextFrame(Close);
 		}
 	}
 }

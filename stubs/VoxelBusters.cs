@@ -1,6 +1,6 @@
 // Stand-in for the VoxelBusters Native Plugins (VoxelBusters.NativePlugins, VoxelBusters.Utility): the game
-// services (a local player signs in, scores are kept and their board printed) and the cloud's key-value
-// store, kept in Cloud.txt beside PlayerPrefs.txt. No network.
+// services (a local player signs in for the program's run, answered on the next frame; scores are kept and
+// their board printed) and the cloud's key-value store, kept in Cloud.txt beside PlayerPrefs.txt. No network.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -21,13 +21,18 @@ namespace VoxelBusters.NativePlugins
 
 	public class LocalUser
 	{
-		public bool IsAuthenticated { get; private set; }
+		int signedInLaunch;
+
+		public bool IsAuthenticated { get { return signedInLaunch == Engine.launches; } }
 
 		public void Authenticate(Action<bool, string> onCompletion)
 		{
-			IsAuthenticated = true;
-			Console.WriteLine("Game services: the local player signed in");
-			onCompletion(true, null);
+			Engine.AnswerNextFrame(() =>
+			{
+				signedInLaunch = Engine.launches;
+				Console.WriteLine("Game services: the local player signed in");
+				onCompletion(true, null);
+			});
 		}
 	}
 

@@ -269,6 +269,7 @@ public class JobTests : GameTest
 		Run("LanguageManager SelectLanguage Klingon", "UIManager ShowStaticsPanel");
 		Assert.StartsWith("AGE: 0 CENTURIES", Text("staticsInfo"));
 		Assert.Equal("I'm hungry!", LanguageManager.HUNGRY);
+		Assert.Equal("Settings", Text("settingsPanelTitleText"));
 	}
 
 	[Fact]
@@ -391,6 +392,8 @@ public class JobTests : GameTest
 		Assert.Equal("Advertising in 1s", Text("adsCounter"));
 		Run("wait 1");
 		Assert.Contains("Ad: interstitial", Output);
+		Run("wait 90");
+		Assert.Equal(3, Output.Split("Ad: interstitial").Length);
 
 		Relaunch();
 		Run("wait 2");
@@ -437,6 +440,10 @@ public class JobTests : GameTest
 	[Fact]
 	public void Leaderboard_SignsInReportsAndShowsTheBoard()
 	{
+		Launch();
+		Run("LeaderboardManager InitializeLeaderBoardAndSubmitScore 7");
+		Assert.Contains("New score= 7.", Output);
+
 		Summon();
 		Run("LeaderboardManager InitializeLeaderBoardAndSubmitScore 42");
 		Assert.True(NPBinding.GameServices.LocalUser.IsAuthenticated);

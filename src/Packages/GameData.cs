@@ -52,6 +52,8 @@ public class GameData : MonoBehaviour
         DontDestroyOnLoad(gameObject);
 
         Load();
+        if (GameData.instance != this)
+            return;
         WakeUpDeepSleepMode();
 
 

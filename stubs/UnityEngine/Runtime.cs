@@ -41,6 +41,8 @@ namespace UnityEngine
 
 		public static int CeilToInt(float value) { return (int)Math.Ceiling(value); }
 
+		public static int Max(int a, int b) { return Math.Max(a, b); }
+
 		public static int RoundToInt(float value) { return (int)Math.Round(value, MidpointRounding.ToEven); }
 	}
 

@@ -187,6 +187,10 @@ public class AdsManager : MonoBehaviour
 
 	public void RequestInterstitialMiniGames()
 	{
+		if (interstitialMiniGame != null)
+		{
+			interstitialMiniGame.Destroy();
+		}
 
 		// Checking if the player is premium 
 		if (GameData.instance.removeAdsWasPurchased)
@@ -489,6 +493,7 @@ public class AdsManager : MonoBehaviour
 	{
 		print("HandleInterstitialClosed event received");
 
+		dontShow = false;
 		RequestInterstitial();
 	}
 

@@ -32,7 +32,7 @@ public class AutoGridLayout : GridLayoutGroup
             {
                 columnCount = 1;
             }
-            rowCount = Mathf.CeilToInt(transform.childCount / columnCount);
+            rowCount = Mathf.Max(1, Mathf.CeilToInt(transform.childCount / columnCount));
         }
         else
         {
@@ -41,7 +41,7 @@ public class AutoGridLayout : GridLayoutGroup
             {
                 rowCount = 1;
             }
-            columnCount = Mathf.CeilToInt(transform.childCount / rowCount);
+            columnCount = Mathf.Max(1, Mathf.CeilToInt(transform.childCount / rowCount));
         }
 
         // the minus spacing to prevent *each* cell appear the space that we don't need

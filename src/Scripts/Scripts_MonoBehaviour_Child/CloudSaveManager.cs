@@ -190,7 +190,7 @@ public class CloudSaveMananger : MonoBehaviour
             overrideLocalData = false;
 
 
-            if (GameData.instance.pet.age > int.Parse(NPBinding.CloudServices.GetString(cloudPetAge)))
+            if (!int.TryParse(NPBinding.CloudServices.GetString(cloudPetAge), out int cloudAge) || GameData.instance.pet.age > cloudAge)
             {
                 return;
 
@@ -258,7 +258,7 @@ public class CloudSaveMananger : MonoBehaviour
         {
 
             // Si la mascota del cloud es mas joven, sale de la función
-            if (GameData.instance.pet.age > int.Parse(NPBinding.CloudServices.GetString(cloudPetAge)))
+            if (!int.TryParse(NPBinding.CloudServices.GetString(cloudPetAge), out int cloudAge) || GameData.instance.pet.age > cloudAge)
             {
 
                 return;
@@ -270,6 +270,8 @@ public class CloudSaveMananger : MonoBehaviour
             GameData.instance.coins = int.Parse(NPBinding.CloudServices.GetString(cloudCoinsValue));
 
             GameData.instance.pet.level = int.Parse(NPBinding.CloudServices.GetString(cloudLevelValue));
+            int level = GameData.instance.pet.level;
+            GameData.instance.pet.stage = level >= 4 ? Pet.enStage.God : level == 3 ? Pet.enStage.Elder : level == 2 ? Pet.enStage.Prime : level == 1 ? Pet.enStage.Adolescence : Pet.enStage.Infancy;
             GameData.instance.pet.levelBar = float.Parse(NPBinding.CloudServices.GetString(cloudLevelBarValue));
             GameData.instance.pet.namePet = NPBinding.CloudServices.GetString(cloudPetName);
             GameData.instance.pet.age = int.Parse(NPBinding.CloudServices.GetString(cloudPetAge));

@@ -376,6 +376,7 @@ public class LanguageManager : MonoBehaviour {
             else
                 lenguageS = Application.systemLanguage.ToString();                        
         }
+        promoCodeDescription.text = "Get the gift by following me on Facebook or Twitter";
         switch (lenguageS)
         {
 		    case "Spanish":
@@ -443,7 +444,7 @@ public class LanguageManager : MonoBehaviour {
                 rewardPanelString = "Cthulhu acceptă doar 10 adepți, pe ceilalți # îi schimbă cu # monede";
                 startGamePanelText.text = "Stelele s-au adunat încă o dată la rugăciunile adepților, și astfel, îl puteți scoate pe Mărețul Cthulhu din propriul mormânt pentru a-și continua domnia. Cu cât are mai mulți adepți, cu atât va crește mai repede. Iar dacă nu vei avea grijă de El, se va enerva și îi va mănâncă pe toți, unul câte unul";
                 startGamePanelButton.text = "Invocă.".ToUpper();
-                witnessPanelTitle.text = "Testigos de Cthulhu";
+                witnessPanelTitle.text = "Adepții lui Cthulhu";
                 witnessPanelString = "Cu cât are mai mulți adepți, cu atât evoluează mai repede. Atunci când Cthulhu îl mănâncă pe unul dintre ei, îl puteți reînvia. Rugăciunile lor sunt la ";
                 achievementsPanelText.text = "În curând";
                 removeAdsBtnEnabledText.text = "Îndepărtează \n reclamele".ToUpper();
@@ -456,7 +457,7 @@ public class LanguageManager : MonoBehaviour {
                 settingsPanelTitleText.text = "Setări";
                 resetGameTitleText.text = "Deep Sleep";
                 resetGamePanelText.text = "Folosiți această opțiune doar dacă nu puteți avea grijă de Cthulhu pentru o perioadă de timp. Jocul va fi înghețat și va reporni la starea inițială când veți deschide aplicația";
-                waitForConnectionPanelTitleText.text = "Un momento por favor";
+                waitForConnectionPanelTitleText.text = "Un moment, vă rog";
                 waitForConnectionPanelText.text = "Un moment: conectare la magazin...";
                 purchaseFailedPanelTitleText.text = "Tranzacție eșuată";
                 purchaseFailedPanelText.text = "Vă rugăm să încercați mai târziu, mulțumim!";
@@ -551,7 +552,7 @@ public class LanguageManager : MonoBehaviour {
                 break;
             case "German":
                 langIndex = 4;
-                rewardPanelString = "Cthulhu solo quiere 10 testigos, el cambia los # por # piezas";
+                rewardPanelString = "Cthulhu will nur 10 Zeugen, die anderen # tauscht er gegen # Münzen";
                 startGamePanelText.text = "Die Sterne reihten sich wieder auf und dank der Gebete seiner Zeugen kannst du den Mächtigen Cthulhu aus seiner Grabstätte heben und ihm helfen die Erde zu regieren. Je mehr Zeugen noch am Leben sind, desto schneller entwickelt er sich. Wenn du dich nicht um ihn kümmerst wird er sauer und frisst sie einen nach dem anderen auf.";
                 startGamePanelButton.text = "Erwecken".ToUpper();
                 witnessPanelTitle.text = "Cthulhu Witnesses";
@@ -606,7 +607,7 @@ public class LanguageManager : MonoBehaviour {
                 break;
             case "ChineseSimplified":
                 langIndex = 5;
-                rewardPanelString = "Cthulhu solo quiere 10 testigos, el cambia los # por # piezas";
+                rewardPanelString = "克 苏 鲁 只 要 10 个 信 徒，他 把 其 余 的 # 个 信 徒 换 成 # 克 币";
                 startGamePanelText.text = "一 万 年 后 , 那 波 神 秘 的 星 星 终 于 到 达 了 那 个 神 秘 的 位 置。 信 徒 们 的 祷 告 使 克 苏 鲁 解 开 了 拉 莱 耶 的 封 印 并 恢 复 了 它 对 地 球 的 主 宰。 当 它 养 活 了 更 多 克 鲁 苏 信 徒，就 进 化 得 更 快。 如 果 你 不 照 料 克 苏 鲁，它 将 会 把 信 徒 们 一 个 一 个 吃 掉";
                 startGamePanelButton.text = "开始祈祷".ToUpper();
                 witnessPanelTitle.text = "Cthulhu Witnesses";
@@ -879,10 +880,10 @@ public class LanguageManager : MonoBehaviour {
                 break;
             case "Japanese":
                 langIndex = 10;
-                rewardPanelString = "Cthulhu solo quiere 10 testigos, el cambia los # por # piezas";
+                rewardPanelString = "ク ト ゥ ル フ は 召 使 を 10 人 だ け 欲 し が っ て い ま す。残 り の # 人 を # 枚 の コ イ ン と 交 換 し ま す";
                 startGamePanelText.text = "星 が 並 ん で き ま し た。召 使 の 祈 り の か げ 恐 怖 の 最 強 神 ク ト ゥ ル フ が 海 の 奥 に 起 き て 地 球 を 征 服 し に 来 ま す。 生 き て る 召 使 が 多 け れ ば 多 い ほ ど ク ト ゥ ル フ の 進 化 が 早 く な り ま す。 ク ト ゥ ル フ ち ゃ ん の 面 倒 を 見 な い と 召 使 が 食 べ ら れ ま す。";
                 startGamePanelButton.text = "召喚".ToUpper();
-                witnessPanelTitle.text = "Testigos de Cthulhu";
+                witnessPanelTitle.text = "ク ト ゥ ル フ の 召 使";
                 witnessPanelString = "生 き て る 召 使 が 多 け れ ば 多 い ほ ど 進 化 が 早 く な り ま す。 ク ト ゥ ル フ は １ 人 食 べ る と 蘇 り ま す。 只 今 の 祈 り 度 は で す";
                 achievementsPanelText.text = "近 日 公 開";
                 removeAdsBtnEnabledText.text = "広告の表示を停止".ToUpper();
@@ -934,6 +935,36 @@ public class LanguageManager : MonoBehaviour {
             default:
                 langIndex = 0;
                 rewardPanelString = "Cthulhu want only 10 witness, he exchanges the other # for # pieces";
+                startGamePanelText.text = "The stars have aligned again and thanks to the prayers of his witnesses you can awaken the great Cthulhu from his tomb to continue his reign over the earth. The more witnesses you keep alive, the faster he will evolve. If you don't take care of him, he will get furious and start eating them one by one.";
+                startGamePanelButton.text = "summon".ToUpper();
+                witnessPanelTitle.text = "Cthulhu Witnesses";
+                achievementsPanelText.text = "Coming soon!";
+                removeAdsBtnEnabledText.text = "remove \n ads".ToUpper();
+                removeAdsBtnDisabledText.text = "remove \n ads".ToUpper();
+                restorePurchaseText.text = "Restore purchased".ToUpper();
+                lenguagePanelTitleText.text = "Language".ToUpper();
+                helpPanelTitleText.text = "Help links";
+                helpPanelText.text = "If you want to know tips about the game, visit our web page from the link below.";
+                aboutPanelText.text = "We hope you enjoy this game and have fun like when you were a kid. Please take care of Cthulhu because Lovecraft is watching you.";
+                settingsPanelTitleText.text = "Settings";
+                resetGameTitleText.text = "Deep Sleep";
+                resetGamePanelText.text = "Use it only if you can't take care of Cthulhu. This will freeze the game until you open it again.";
+                waitForConnectionPanelTitleText.text = "One moment please";
+                waitForConnectionPanelText.text = "Connecting to the store...";
+                purchaseFailedPanelTitleText.text = "Purchase failed";
+                purchaseFailedPanelText.text = "Please try again later";
+                thanksForPurchasePanelTitleText.text = "Thank you!";
+                thanksForPurchasePanelText.text = "For your support";
+                loadingPanelText.text = "Loading...";
+                noMoneyPanelText.text = "Sorry! You don't have enough pieces, you can get more by playing mini games";
+                buyWitnessPanelText.text = "Revive";
+                cloudTitleText.text = "Cloud Options".ToUpper();
+                cloudSaveLabel.text = "Save".ToUpper();
+                cloudLoadLabel.text = "Load".ToUpper();
+                cloudSaveTitle.text = "Save".ToUpper();
+                cloudLoadTitle.text = "Load".ToUpper();
+                cloudLoadDescription.text = "This will replaced the current local data with the last save cloud data";
+                cloudSaveDescription.text = "This will replaced the previous cloud saved data";
                 stringStageSelected = GameData.instance.pet.stage.ToString();
                 stringAge = "AGE: ";
                 stringAges = " CENTURIES";

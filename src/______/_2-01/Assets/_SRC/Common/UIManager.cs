@@ -565,7 +565,7 @@ public class UIManager : MonoBehaviour
 
 		SetBackgroundPanels();
 		language.rewardPanel.SetActive(true);
-		int reward = Mathf.RoundToInt(PlayerPrefs.GetInt("population") / 200);
+		int reward = Mathf.RoundToInt(PlayerPrefs.GetInt("population") / 200f);
 
 		if (reward < 100)
 		{
@@ -665,7 +665,7 @@ public class UIManager : MonoBehaviour
 	{
 		PlayerPrefs.SetInt("reward", 1);
 		language.rewardPanel.SetActive(false);
-		int reward = Mathf.RoundToInt(PlayerPrefs.GetInt("population") / 200);
+		int reward = Mathf.RoundToInt(PlayerPrefs.GetInt("population") / 200f);
 
 		if (reward < 100)
 		{
