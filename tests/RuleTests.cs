@@ -66,7 +66,7 @@ public class RuleTests : GameTest
 		foreach (Pet.enStage stage in stages)
 		{
 			pet.levelBar = 99.99f;
-			pet.LevelBarCoroutine(100);
+			pet.LevelBarLogic(100);
 			Assert.Equal(0, pet.levelBar);
 			Assert.Equal(stage, pet.stage);
 		}
@@ -74,7 +74,7 @@ public class RuleTests : GameTest
 		Assert.Equal(0, pet.witnessAlert);
 
 		pet.witnessAliveCounter = 3;
-		pet.LevelBarCoroutine(1);
+		pet.LevelBarLogic(1);
 		Assert.Equal(1, pet.witnessAlert);
 	}
 

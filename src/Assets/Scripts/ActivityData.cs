@@ -19,15 +19,15 @@ public class ActivityData : MonoBehaviour
 
 	void Start()
 	{
-		int divisor;
+		int levelModifier;
 		if (GameData.instance.pet.level < 5)
-			divisor = GameData.instance.pet.level * 2;
+			levelModifier = GameData.instance.pet.level * 2;
 		else
-			divisor = 8;
-		weight = weight - divisor;
-		energy = energy - divisor;
-		health = health - divisor;
-		cost = cost - divisor;
+			levelModifier = 8;
+		weight = weight - levelModifier;
+		energy = energy - levelModifier;
+		health = health - levelModifier;
+		cost = cost - levelModifier;
 	}
 
 	public void ShowActivityPanelButton()

@@ -151,7 +151,7 @@ public class Pet : MonoBehaviour
 		MoodLogic ();
 		EatWitnessLogic (blockTime, seconds);
 		StinkLogic (blockTime, seconds);
-		LevelBarCoroutine (blockTime, seconds);
+		LevelBarLogic (blockTime, seconds);
 
 	}
 
@@ -170,7 +170,7 @@ public class Pet : MonoBehaviour
 		}
 	}
 
-	public void LevelBarCoroutine (int blockTime, int seconds = 0)
+	public void LevelBarLogic (int blockTime, int seconds = 0)
 	{
 		if (witnessAliveCounter <= 3)
 		{
@@ -186,7 +186,7 @@ public class Pet : MonoBehaviour
 			return;
 		}
 
-		float actualWitnessPercentage = witnessAliveCounter / (10f);
+		float actualWitnessPercentage = witnessAliveCounter / 10f;
 
 		float timeToIncreasePercent = actualWitnessPercentage / timeToIncreaseOnePercent;
 
@@ -569,6 +569,6 @@ public class Pet : MonoBehaviour
 
 	public void StopAllPetCoroutines ()
 	{
-		base.StopAllCoroutines ();
+		StopAllCoroutines ();
 	}
 }

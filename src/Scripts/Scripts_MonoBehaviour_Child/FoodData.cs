@@ -16,20 +16,20 @@ public class FoodData : MonoBehaviour
 
     private void Start()
     {
-        int formula;
+        int levelModifier;
         if(GameData.instance.pet.level < 5)
         {
-            formula = GameData.instance.pet.level * 2;
+            levelModifier = GameData.instance.pet.level * 2;
         }
         else
         {
-            formula = 8;
+            levelModifier = 8;
         }
 
-        weight = weight + formula;
-        hunger = hunger - formula;
-        happiness = happiness - formula;
-        cost = cost - formula;
+        weight = weight + levelModifier;
+        hunger = hunger - levelModifier;
+        happiness = happiness - levelModifier;
+        cost = cost - levelModifier;
 
     }
 

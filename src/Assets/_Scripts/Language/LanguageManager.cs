@@ -121,9 +121,7 @@ public class LanguageManager : MonoBehaviour {
 
     private int langIndex;
 
-    static Dictionary<string, int> ds;
-
-    string[,] names = {{ "Win pieces by holding on as many days as you can, each movement takes energy", 
+    string[,] texts = {{ "Win pieces by holding on as many days as you can, each movement takes energy", 
                         "Win pieces by flipping your minion to avoid the rocks and the spikes that kill him", 
                         "Win pieces by making your bridge grow until you get to cross to the next cliff" ,
                         "I just pooped",
@@ -362,22 +360,22 @@ public class LanguageManager : MonoBehaviour {
 	}
     public void SelectLanguage(string languageSelected = "")
     {
-        string lenguageS = string.Empty;
+        string language = string.Empty;
        if(languageSelected != string.Empty)
         {
-            lenguageS = languageSelected;
-            PlayerPrefs.SetString("languageSelected", lenguageS);
+            language = languageSelected;
+            PlayerPrefs.SetString("languageSelected", language);
         }
         else
         {
             languageSelected = PlayerPrefs.GetString("languageSelected");
             if(languageSelected != string.Empty)
-                lenguageS = languageSelected;
+                language = languageSelected;
             else
-                lenguageS = Application.systemLanguage.ToString();                        
+                language = Application.systemLanguage.ToString();                        
         }
         promoCodeDescription.text = "Get the gift by following me on Facebook or Twitter";
-        switch (lenguageS)
+        switch (language)
         {
 		    case "Spanish":
                 langIndex = 1;
@@ -979,24 +977,24 @@ public class LanguageManager : MonoBehaviour {
                 witnessPanelString = "Keep your witnesses alive and he will evolve more fast. When Cthulhu eats one of them you can revive him. Their prayers are at ";
                 break;
         }
-        ROGUELIKE_START_TEXT = names[langIndex, 0];
-        BOUNCY_START_TEXT= names[langIndex, 1];
-        STICK_START_TEXT = names[langIndex, 2];
-        JUST_POOP = names[langIndex, 3];
-        ALL_MESS = names[langIndex, 4];
-        I_STINK = names[langIndex, 5];
-        NOT_LIKE = names[langIndex, 6];
-        BAD_MOOD = names[langIndex, 7];
-        EAT_PEOPLE = names[langIndex, 8];
-        HUNGRY = names[langIndex, 9];
-        FEED_HIM = names[langIndex, 10];
-        SICK = names[langIndex, 11];
-        FEELS_BAD = names[langIndex, 12];
-        GOOD_NEWS = names[langIndex, 13];
-        LEVEL_UP = names[langIndex, 14];
-        LOCK_START_TEXT = names[langIndex, 15];
-        BRICKUP_START_TEXT = names[langIndex, 16];
-        CIRCLE_START_TEXT = names[langIndex, 17];
-        SHOOT_START_TEXT = names[langIndex, 18];
+        ROGUELIKE_START_TEXT = texts[langIndex, 0];
+        BOUNCY_START_TEXT= texts[langIndex, 1];
+        STICK_START_TEXT = texts[langIndex, 2];
+        JUST_POOP = texts[langIndex, 3];
+        ALL_MESS = texts[langIndex, 4];
+        I_STINK = texts[langIndex, 5];
+        NOT_LIKE = texts[langIndex, 6];
+        BAD_MOOD = texts[langIndex, 7];
+        EAT_PEOPLE = texts[langIndex, 8];
+        HUNGRY = texts[langIndex, 9];
+        FEED_HIM = texts[langIndex, 10];
+        SICK = texts[langIndex, 11];
+        FEELS_BAD = texts[langIndex, 12];
+        GOOD_NEWS = texts[langIndex, 13];
+        LEVEL_UP = texts[langIndex, 14];
+        LOCK_START_TEXT = texts[langIndex, 15];
+        BRICKUP_START_TEXT = texts[langIndex, 16];
+        CIRCLE_START_TEXT = texts[langIndex, 17];
+        SHOOT_START_TEXT = texts[langIndex, 18];
     }
 }
