@@ -207,8 +207,7 @@ public class IndicatorManager : MonoBehaviour
 
     public void ChangeIndicatorDayOrNight()
     {
-        System.DateTime oldDateds = System.DateTime.Now;
-        theTime = System.Int32.Parse(oldDateds.ToString("HH"));
+        theTime = System.Int32.Parse(System.DateTime.Now.ToString("HH"));
 
         if (theTime >= 0 && theTime < 6)
         {

@@ -194,7 +194,7 @@ public class GameData : MonoBehaviour
             returnVal = returnVal + witnessStatusParam[i] + "#";
         }
 
-        returnVal = returnVal.Substring(0, returnVal.Length - 1); ;
+        returnVal = returnVal.Substring(0, returnVal.Length - 1);
 
         return returnVal;
     }
@@ -236,9 +236,8 @@ public class GameData : MonoBehaviour
 
                     _logOffSeconds = PlayerPrefs.GetInt("logOffSeconds");
                     currentDate = System.DateTime.Now;
-                    long temp = Convert.ToInt64(PlayerPrefs.GetString("timeLapseOff"));
-                    DateTime oldDate2 = DateTime.FromBinary(temp);
-                    TimeSpan difference = currentDate.Subtract(oldDate2);
+                    DateTime oldDate = DateTime.FromBinary(Convert.ToInt64(PlayerPrefs.GetString("timeLapseOff")));
+                    TimeSpan difference = currentDate.Subtract(oldDate);
                     _totalSecond = difference.TotalSeconds;
                 }
                 else
@@ -325,8 +324,7 @@ public class GameData : MonoBehaviour
     public void SetStringWitnessNameAndStringStatusToArray(string witnessNameParam, string witnessStatusParam)
     {
         pet.witness = witnessNameParam.Split('#');
-        string texto = witnessStatusParam;
-        string[] delimitado = texto.Split('#');
+        string[] delimitado = witnessStatusParam.Split('#');
 
         for (int i = 0; i < 10; i++)
         {
@@ -357,7 +355,7 @@ public class GameData : MonoBehaviour
 
             builder.setTicker(alertAction)
             .setAlertOnlyOnce(true)
-            .setDelay((long)(seconds * 1000))
+            .setDelay(seconds * 1000)
             .setRepeating(false)
             .setAutoCancel(false)
             .setSound("noti")

@@ -18,8 +18,6 @@ public class ActionCoroutines : MonoBehaviour
 
 	private int levelIncrease;
 
-	private static Dictionary<string, int> dd;
-
 	private void Start()
 	{
 		_petManager = GetComponent<PetManager>();

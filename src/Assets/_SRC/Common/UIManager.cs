@@ -194,7 +194,7 @@ public class UIManager : MonoBehaviour
         happinessPercent.text = _pet.happinessBar + "%";
 
 		weightValue.text = _pet.weight.ToString();
-		witnessValue.text = (_pet.witnessAliveCounter.ToString())+"0%";
+		witnessValue.text = _pet.witnessAliveCounter.ToString()+"0%";
 		coinsValue.text = GameData.instance.coins.ToString();
 
 		levelBar.value = _pet.levelBar;
